@@ -4,6 +4,18 @@ using System;
 namespace Chess
 {
     /// <summary>
+    /// The four registers as the stub writes them, at offsets 0, 4, 8 and 0xC.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct CpuIdResult
+    {
+        public UInt32 Eax;
+        public UInt32 Ebx;
+        public UInt32 Ecx;
+        public UInt32 Edx;
+    }
+
+    /// <summary>
     /// Runs the CPUID instruction by copying a small machine-code stub into executable memory and
     /// calling it through a delegate. The memory is released by Dispose or by the finalizer.
     /// </summary>

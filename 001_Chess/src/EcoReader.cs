@@ -179,9 +179,9 @@ namespace Chess
 			}
 		    
 			Tag tag = null;
+			// ReadLine returns null at end of stream, so nothing is read once the last game is in.
+			if(Reader.EndOfStream) return null;
 			do {
-				// ReadLine returns null at end of stream, so this relies on the EndOfStream check
-				// having stopped the loop first.
 				_line = Reader.ReadLine().Trim('\t').Trim(' ');
 			} while(!_line.StartsWith("[") && !Reader.EndOfStream);
 			// A tag block that ends exactly at the end of the file is treated as no game.

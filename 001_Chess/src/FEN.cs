@@ -173,22 +173,22 @@ namespace Chess
                         {
                             case 'K':
                                 CastlingRook[(int)WingDirection.KingSide, (int)Color.white] = Files.h;
-                                CastlingRights |= CastlingRightsEnum.white_kingside;
+                                CastlingRights |= CastlingRightsEnum.white_kingside_black_none;
                                 break;
 
                             case 'Q':
                                 CastlingRook[(int)WingDirection.QueenSide, (int)Color.white] = Files.a;
-                                CastlingRights |= CastlingRightsEnum.white_queenside;
+                                CastlingRights |= CastlingRightsEnum.white_queenside_black_none;
                                 break;
 
                             case 'k':
                                 CastlingRook[(int)WingDirection.KingSide, (int)Color.black] = Files.h;
-                                CastlingRights |= CastlingRightsEnum.black_kingside;
+                                CastlingRights |= CastlingRightsEnum.white_none_black_kingside;
                                 break;
 
                             case 'q':
                                 CastlingRook[(int)WingDirection.QueenSide, (int)Color.black] = Files.a;
-                                CastlingRights |= CastlingRightsEnum.black_queenside;
+                                CastlingRights |= CastlingRightsEnum.white_none_black_queenside;
                                 break;
 
                             default:
@@ -231,12 +231,12 @@ namespace Chess
                         if (wing_direction > (Files)a_file)
                         {
                             CastlingRook[(int)WingDirection.KingSide, (int)Color.white] = wing_direction;
-                            CastlingRights |= CastlingRightsEnum.white_kingside;
+                            CastlingRights |= CastlingRightsEnum.white_kingside_black_none;
                         }
                         else
                         {
                             CastlingRook[(int)WingDirection.QueenSide, (int)Color.white] = wing_direction;
-                            CastlingRights |= CastlingRightsEnum.white_queenside;
+                            CastlingRights |= CastlingRightsEnum.white_queenside_black_none;
                         }
                     }
 
@@ -270,12 +270,12 @@ namespace Chess
                         if (wing_direction > (Files)h_file)
                         {
                             CastlingRook[(int)WingDirection.KingSide, (int)Color.black] = wing_direction;
-                            CastlingRights |= CastlingRightsEnum.black_kingside;
+                            CastlingRights |= CastlingRightsEnum.white_none_black_kingside;
                         }
                         else
                         {
                             CastlingRook[(int)WingDirection.QueenSide, (int)Color.black] = wing_direction;
-                            CastlingRights |= CastlingRightsEnum.black_queenside;
+                            CastlingRights |= CastlingRightsEnum.white_none_black_queenside;
                         }
                     }
                 }

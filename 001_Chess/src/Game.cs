@@ -9,6 +9,24 @@ namespace Chess
     /// </summary>
     public class Game : ICloneable
     {
+        /// <summary>
+        /// PGN numeric annotation glyphs that an engine evaluation gets. The move grades take the
+        /// standard move NAGs ($1 good, $2 poor, $4 very poor, $6 dubious move), and a mate takes
+        /// the decisive advantage NAGs, $18 for white and $19 for black.
+        /// </summary>
+        public enum eNAG : byte
+        {
+            Good = 1,
+            Mistake = 2,
+            PoorMove = 2,
+            Blunder = 4,
+            VeryPoorMove = 4,
+            Inaccuracy = 6,
+            DubiousMove = 6,
+            MateInXMoves = 18,
+            MatedInXMoves = 19,
+        }
+
         public string SANmoves { get; set; }
         public List<string> Annotations;     //аннотации в тексте игры
 

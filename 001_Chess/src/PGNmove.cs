@@ -815,7 +815,7 @@ namespace Chess
                 UCImove = ChessBoard.MovingPiece.Square.Name.ToString() + DestinationSquare.Name.ToString();
             else
                 UCImove = ChessBoard.MovingPiece.Square.Name.ToString() + DestinationSquare.Name.ToString() +
-                    (PromoLetter)((byte)ChessBoard.PromoPiece & (byte)PieceType.AllPieces);
+                    (PromoLetter)((byte)ChessBoard.PromoPiece & (byte)PieceType.any);
 
             return;
         }
@@ -890,7 +890,7 @@ namespace Chess
 
             // in case of promotion
             if (IsPromotion == true)
-                SANmove += "=" + ((PromoLetter)((byte)ChessBoard.PromoPiece & (byte)PieceType.AllPieces)).ToString().ToUpper();
+                SANmove += "=" + ((PromoLetter)((byte)ChessBoard.PromoPiece & (byte)PieceType.any)).ToString().ToUpper();
 
             // we cannot check or mate in the move, since, it is undefined a priori
             // those simbols should be hadled in a PGN generator

@@ -2113,6 +2113,7 @@ namespace chessgame_analyzer
 			this.numericUpDownQuickMoveTime.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
 			this.numericUpDownQuickMoveTime.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
 			this.numericUpDownQuickMoveTime.Name = "numericUpDownQuickMoveTime";
+			this.numericUpDownQuickMoveTime.ValueChanged += new System.EventHandler(this.numericUpDownQuickMoveTime_ValueChanged);
 			this.numericUpDownQuickMoveTime.Value = new decimal(new int[] { 1, 0, 0, 0 });
 			// 
 			// labelQuickMoveTime
@@ -2130,6 +2131,7 @@ namespace chessgame_analyzer
 			// 
 			resources.ApplyResources(this.numericUpDownMaxBestMovesOnline, "numericUpDownMaxBestMovesOnline");
 			this.numericUpDownMaxBestMovesOnline.Name = "numericUpDownMaxBestMovesOnline";
+			this.numericUpDownMaxBestMovesOnline.ValueChanged += new System.EventHandler(this.numericUpDownMaxBestMovesOnline_ValueChanged);
 			this.toolTip1.SetToolTip(this.numericUpDownMaxBestMovesOnline, resources.GetString("numericUpDownMaxBestMovesOnline.ToolTip"));
 			// 
 			// labelMaxBestMovesOnline
@@ -2147,6 +2149,7 @@ namespace chessgame_analyzer
 			// 
 			resources.ApplyResources(this.numericUpDownMaxBestMoves, "numericUpDownMaxBestMoves");
 			this.numericUpDownMaxBestMoves.Name = "numericUpDownMaxBestMoves";
+			this.numericUpDownMaxBestMoves.ValueChanged += new System.EventHandler(this.numericUpDownMaxBestMoves_ValueChanged);
 			this.toolTip1.SetToolTip(this.numericUpDownMaxBestMoves, resources.GetString("numericUpDownMaxBestMoves.ToolTip"));
 			this.numericUpDownMaxBestMoves.Value = new decimal(new int[] { 20, 0, 0, 0 });
 			// 
