@@ -635,10 +635,11 @@ namespace chessgame_analyzer
 
 		private void buttonAutoDetect_Click(object sender, System.EventArgs e) {
             // Program.engine_path is cleared first, so the value read back below is whatever
-            // AutoConfig sets. The result goes straight into the setting.
+            // AutoConfig sets. The result goes into the text box, whose TextChanged handler
+            // stores it, so that Save() keeps it.
             Program.engine_path = "";
 			Program.AutoConfig();
-            Properties.Settings.Default.chess_engine = Program.engine_path;
+            this.textBoxEngine.Text = Program.engine_path;
 
 		}
 
