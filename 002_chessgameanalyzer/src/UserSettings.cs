@@ -2114,8 +2114,8 @@ namespace chessgame_analyzer
 			this.numericUpDownQuickMoveTime.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
 			this.numericUpDownQuickMoveTime.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
 			this.numericUpDownQuickMoveTime.Name = "numericUpDownQuickMoveTime";
-			this.numericUpDownQuickMoveTime.ValueChanged += new System.EventHandler(this.numericUpDownQuickMoveTime_ValueChanged);
 			this.numericUpDownQuickMoveTime.Value = new decimal(new int[] { 1, 0, 0, 0 });
+			this.numericUpDownQuickMoveTime.ValueChanged += new System.EventHandler(this.numericUpDownQuickMoveTime_ValueChanged);
 			// 
 			// labelQuickMoveTime
 			// 
@@ -2132,8 +2132,8 @@ namespace chessgame_analyzer
 			// 
 			resources.ApplyResources(this.numericUpDownMaxBestMovesOnline, "numericUpDownMaxBestMovesOnline");
 			this.numericUpDownMaxBestMovesOnline.Name = "numericUpDownMaxBestMovesOnline";
-			this.numericUpDownMaxBestMovesOnline.ValueChanged += new System.EventHandler(this.numericUpDownMaxBestMovesOnline_ValueChanged);
 			this.toolTip1.SetToolTip(this.numericUpDownMaxBestMovesOnline, resources.GetString("numericUpDownMaxBestMovesOnline.ToolTip"));
+			this.numericUpDownMaxBestMovesOnline.ValueChanged += new System.EventHandler(this.numericUpDownMaxBestMovesOnline_ValueChanged);
 			// 
 			// labelMaxBestMovesOnline
 			// 
@@ -2150,9 +2150,9 @@ namespace chessgame_analyzer
 			// 
 			resources.ApplyResources(this.numericUpDownMaxBestMoves, "numericUpDownMaxBestMoves");
 			this.numericUpDownMaxBestMoves.Name = "numericUpDownMaxBestMoves";
-			this.numericUpDownMaxBestMoves.ValueChanged += new System.EventHandler(this.numericUpDownMaxBestMoves_ValueChanged);
 			this.toolTip1.SetToolTip(this.numericUpDownMaxBestMoves, resources.GetString("numericUpDownMaxBestMoves.ToolTip"));
 			this.numericUpDownMaxBestMoves.Value = new decimal(new int[] { 20, 0, 0, 0 });
+			this.numericUpDownMaxBestMoves.ValueChanged += new System.EventHandler(this.numericUpDownMaxBestMoves_ValueChanged);
 			// 
 			// labelMaxBestMoves
 			// 
