@@ -90,7 +90,13 @@ namespace Chess.Tests
             using (UserSettings form = Open())
             {
                 Find<NumericUpDown>(form, "numericUpDownMaxBestMoves").Value = 33;
+                Find<NumericUpDown>(form, "numericUpDownMaxBestMovesOnline").Value = 9;
+                Find<NumericUpDown>(form, "numericUpDownQuickMoveTime").Value = 7;
                 Find<TextBox>(form, "textBoxDBFile3").Text = "games.db";
+                // each control writes its setting as it changes
+                Assert.Equal(33, Settings.Default.best_moves_number);
+                Assert.Equal(9, Settings.Default.best_moves_number_online);
+                Assert.Equal(7, Settings.Default.quick_movetime);
                 Click(form, "tabPageGeneral", "buttonGeneralOK");
             }
             Assert.Equal("33", OnDisk("best_moves_number"));
