@@ -136,6 +136,7 @@ namespace Chess.Tests
                 db.DBupdate(42, "c2c4", 0, true);
                 for (int i = 0; i < 20; i++)
                     db.DBupdate(42, "g1f3", 0, true);
+                db.DBupdate(43, "b2b3", 0, true);
             }
             using (DBSearch db = new DBSearch(file, 2))
             {
@@ -144,11 +145,15 @@ namespace Chess.Tests
                 Assert.Equal(25UL, db.TotalGames);
                 Assert.Equal(new[] { 1f, 0f }, db.BestMoveScore);
                 Assert.Equal(new uint[] { 2, 20 }, db.BestMoveGamesCount);
+                db.Hash = 43;
+                Assert.Equal(new[] { "b2b3", "" }, db.DBsearch());
+                Assert.Equal(new uint[] { 1, 0 }, db.BestMoveGamesCount);
+                db.Hash = 42;
                 db.SideToMove = Color.black;
                 Assert.Equal(new[] { "d2d4", "g1f3" }, db.DBsearch());
                 db.SideToMove = Color.white;
                 db.DiscardRareMoves = 0.5f;
-                Assert.Equal("g1f3", db.DBsearch()[0]);
+                Assert.Equal(new[] { "g1f3", "" }, db.DBsearch());
                 db.Hash = 7;
                 Assert.Null(db.DBsearch());
             }

@@ -160,6 +160,8 @@ namespace Chess.Tests
             {
                 ListView list = (ListView)options.Controls.Find("listViewOptions", true).Single();
                 Assert.Contains("could not be started", list.Items[0].Text);
+                Assert.True(list.Columns[0].Width >= TextRenderer.MeasureText(list.Items[0].Text, list.Font).Width);
+                Assert.True(list.ClientSize.Width >= list.Columns[0].Width);
             }
         }
 

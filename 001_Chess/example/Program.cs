@@ -32,8 +32,8 @@ namespace ChessExample
 					Console.WriteLine(board.Fen.FENstring);
 					if (engine == null) continue;
 					engine.MoveTime = 500;
-					Evaluation eval = engine.Evaluate(board.Fen.FENstring, "", 1, true, false)[0];
-					Console.WriteLine(eval.Score + " " + eval.VariationUCI2SAN(board.Fen.FENstring));
+					foreach (Evaluation eval in engine.Evaluate(board.Fen.FENstring, "", 1, true, false))
+						Console.WriteLine(eval.Score + " " + eval.VariationUCI2SAN(board.Fen.FENstring));
 				}
 			}
 			if (engine != null) engine.Dispose();

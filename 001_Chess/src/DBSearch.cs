@@ -288,6 +288,7 @@ namespace Chess
 	    	object result;
 	    	float move_eval = 0.0f;
 	    	string move = "";
+	    	MultiPV = _multi_pv;
 			if(con != null) {
 		    	hash_value.Value = Hash;
 		    	result = select_total_games.ExecuteScalar();
@@ -326,7 +327,7 @@ namespace Chess
 					if(SideToMove == Color.black) {
 						var Sorted = from k in _move_scores orderby k.Value ascending select k;
 						// Only the first _multi_pv moves are written. If fewer moves qualify, the
-						// remaining slots keep values from an earlier search.
+						// remaining slots stay empty.
 						int index = 0;
 						foreach(var kvp in Sorted) {
 							BestMove[index] = kvp.Key;
@@ -344,8 +345,7 @@ namespace Chess
 						}
 					}
 					for (int i = 0; i < _multi_pv; i++) {
-						// Empty slots are skipped. A slot left over from an earlier position is
-						// not empty, so its move is looked up again under the new hash.
+						// Empty slots are skipped.
 						if (BestMove[i] != ""){
 						    BestMoveScore[i] = _move_scores[BestMove[i]];
 						    nextmove_value.Value = BestMove[i];

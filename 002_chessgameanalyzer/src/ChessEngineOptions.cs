@@ -30,6 +30,8 @@ namespace chessgame_analyzer
 						this.listViewOptions.Items.Add("Не удалось запустить движок " + Properties.Settings.Default.chess_engine + ": " + ex.Message);
 						break;
 				}
+				this.listViewOptions.AutoResizeColumn(0, ColumnHeaderAutoResizeStyle.ColumnContent);
+				this.ClientSize = new System.Drawing.Size(Math.Max(this.ClientSize.Width, this.listViewOptions.Columns[0].Width + 8), this.ClientSize.Height);
 				return;
 			}
 
