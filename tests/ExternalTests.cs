@@ -37,7 +37,7 @@ namespace Chess.Tests
         {
             string pgn = Path.Combine(dir, "eco.pgn");
             File.WriteAllText(pgn, "[ECO \"C20\"]\n[White \"Alpha\"]\n[Result \"1-0\"]\n\n1. e4 e5 {open} 2. Nf3 (2. f4 exf4) Nc6 $1 3. Bb5!? *\n\n" +
-                "[Event \"Second\"]\n[Variant \"chess 960\"]\n\n1. d4 d5\n2. c4 *\n");
+                "[Event \"Second\"]\n[Variant \"chess 960\"]\n\n1. d4 d5 ; main line\n2. c4 *\n");
             List<Game> games = new List<Game>();
             using (EcoReader reader = new EcoReader(pgn))
             {
@@ -114,6 +114,25 @@ namespace Chess.Tests
                 Assert.Single(engine.Evaluate(move, 1, false, false));
                 Assert.Equal(Color.black, engine.SideToMove);
                 Assert.Equal(1, engine.MultiPV);
+
+                // a timed wait ends at bestmove, and the slots it did not fill are skipped
+                engine.MultiPV = 3;
+                Assert.True(engine.Position());
+                engine.MoveTime = 100;
+                engine.Go();
+                Assert.True(System.Threading.Tasks.Task.Run(() => engine.GetPVline(5)).Wait(3000));
+                Assert.Single(engine.ParseBestLine());
+
+                // Black to move is already mated, so White wins
+                engine.FEN = "r1bqkb1r/pppp1Qpp/2n2n2/4p3/2B1P3/8/PPPP1PPP/RNB1K1NR b KQkq - 0 4";
+                engine.Moves = "";
+                Assert.True(engine.Position());
+                engine.Go();
+                engine.GetPVline(1);
+                Evaluation mated = engine.ParseBestLine().First();
+                Assert.Equal(0, mated.MateIn);
+                Assert.True(mated.Score > 100);
+                Assert.Equal("1-0", engine.Result);
             }
             Assert.Equal(running, Process.GetProcessesByName("stockfish").Length);
             Assert.ThrowsAny<Exception>(() => new ChessEngine(Path.Combine(dir, "none"), ProcessPriorityClass.Normal));
@@ -138,7 +157,8 @@ namespace Chess.Tests
                     db.DBupdate(42, "g1f3", 0, true);
                 db.DBupdate(43, "b2b3", 0, true);
             }
-            using (DBSearch db = new DBSearch(file, 2))
+            // asking to create it keeps the existing database
+            using (DBSearch db = new DBSearch(file, 2, null, true))
             {
                 db.Hash = 42;
                 Assert.Equal(new[] { "e2e4", "g1f3" }, db.DBsearch());

@@ -93,6 +93,8 @@ namespace Chess.Tests
                 Find<NumericUpDown>(form, "numericUpDownMaxBestMovesOnline").Value = 9;
                 Find<NumericUpDown>(form, "numericUpDownQuickMoveTime").Value = 7;
                 Find<TextBox>(form, "textBoxDBFile3").Text = "games.db";
+                // a file count typed, not chosen from the list
+                Find<ComboBox>(form, "comboBoxMaxDBfiles").Text = "3";
                 // each control writes its setting as it changes
                 Assert.Equal(33, Settings.Default.best_moves_number);
                 Assert.Equal(9, Settings.Default.best_moves_number_online);
@@ -101,13 +103,20 @@ namespace Chess.Tests
             }
             Assert.Equal("33", OnDisk("best_moves_number"));
             Assert.Equal("games.db", OnDisk("db_file3"));
+            Assert.Equal("3", OnDisk("compiler_db_files"));
             using (UserSettings form = Open())
             {
                 Assert.Equal(33, Find<NumericUpDown>(form, "numericUpDownMaxBestMoves").Value);
+                Assert.Equal("3", Find<ComboBox>(form, "comboBoxMaxDBfiles").Text);
                 Find<NumericUpDown>(form, "numericUpDownMaxBestMoves").Value = 44;
+                Find<ComboBox>(form, "comboBoxLanguage").SelectedIndex = 1;
                 Click(form, "tabPageGeneral", "buttonGeneralCancel");
             }
             Assert.Equal("33", OnDisk("best_moves_number"));
+            // Cancel also takes back what the controls wrote in memory
+            Assert.Equal(33, Settings.Default.best_moves_number);
+            Assert.Equal("en", Settings.Default.lang);
+            Assert.Equal("en", Program.lang);
         }
 
         [Fact]

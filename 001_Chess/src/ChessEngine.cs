@@ -145,9 +145,9 @@ namespace Chess
 			get { return _multi_pv; }
 			set
 			{
+				// SetOption stores the count and resizes PVline only when the engine accepts it.
 				if (_multi_pv != value)
 				{
-					_multi_pv = value;
 					SetOption("MultiPV", value);
 				}
 			}
@@ -238,8 +238,9 @@ namespace Chess
 		public Dictionary<string, string[]> OptionComboValue { get; private set; }
 
 		/// <summary>
-		/// Starts the engine, reads its option list, then pushes MultiPV so that PVline gets
-		/// allocated; without that last step GetPVline would index a null array.
+		/// Starts the engine, reads its option list, then pushes MultiPV, which resizes PVline
+		/// to the engine's default count. An engine that fails here is stopped before the error
+		/// is passed on.
 		/// </summary>
 		public ChessEngine(string engine_path, ProcessPriorityClass process_priority)
 		{
@@ -276,6 +277,7 @@ namespace Chess
 				MoveTime = 0;
 				Depth = 0;
 				_multi_pv = 1;
+				PVline = new string[_multi_pv];
 				VariationMaxPlies = VARIATION_MAX_PLIES;
 				HashFull = 0;
 				NoMate = NO_MATE;
@@ -301,8 +303,16 @@ namespace Chess
 			} // this will only work for a command line based application, it will be different for a Window style application
 			// The engine has to answer "uci" before any option can be validated, because SetOption
 			// looks up types and ranges read here.
-			GetOptions();
-			SetOption("MultiPV", _multi_pv);
+			try
+			{
+				GetOptions();
+				SetOption("MultiPV", _multi_pv);
+			}
+			catch
+			{
+				Dispose();
+				throw;
+			}
 		}
 		/// <summary>
 		/// Sends "uci" and parses every "option" line until "uciok", filling the type, default,
@@ -709,8 +719,8 @@ namespace Chess
 					line = p.StandardOutput.ReadLine();
 					ts = DateTime.Now - now;
 				}
-				while (!line.StartsWith("readyok") && ts.Seconds<5);
-				if(ts.Seconds < 5)
+				while (!line.StartsWith("readyok") && ts.TotalSeconds<5);
+				if(line.StartsWith("readyok"))
 					success = true;
 				else
 					Console.WriteLine("Chess engine timeout while waiting for a response to isready command");
@@ -928,7 +938,8 @@ namespace Chess
 			HashFull = 0;
 			string[] splitted_line;
 
-			PVline[0] = "";
+			for (int i = 0; i < _multi_pv; i++)
+				PVline[i] = "";
 			DateTime start_time = DateTime.Now;
 			TimeSpan delta_time;
 
@@ -971,7 +982,7 @@ namespace Chess
 					break;
 				}
 				delta_time = DateTime.Now - start_time;
-			} while ((delta_time.TotalSeconds <= wait_time) || (PVline[0] == ""));
+			} while (!line.StartsWith("bestmove") && ((delta_time.TotalSeconds <= wait_time) || (PVline[0] == "")));
 
 			return PVline;
 		}
@@ -1078,7 +1089,7 @@ namespace Chess
 									if (SideToMove == Color.white)
 										eval.EngineScore = Convert.ToInt16(-EngineScoreWhenMate); // black wins
 									else
-										eval.EngineScore = EngineScoreWhenMate; // white wins
+										eval.EngineScore = Convert.ToInt16(-EngineScoreWhenMate); // white wins
 							eval.MateIn = Math.Abs(eval.EngineMateIn);
 						}
 					}

@@ -242,8 +242,8 @@ namespace Chess
 			update_next_moves.Connection = con;
 			insert_next_moves.Connection = con;
 			
-			if (create_db) {
-			    // CreateFile makes an empty file, replacing any existing one at that path. The
+			if (create_db && !System.IO.File.Exists(DBfile)) {
+			    // CreateFile makes an empty file; an existing database is kept. The
 			    // table is created further down by create_next_moves.
 			    SQLiteConnection.CreateFile(DBfile);
 			}
@@ -252,7 +252,7 @@ namespace Chess
 			// string passed in must end with that key.
 			con.ConnectionString = ConnectionString + DBfile + ";";
 			// If Open fails, the commands are disposed and the object is marked as disposed before
-			// rethrowing. select_games is not disposed in this path.
+			// rethrowing.
 			try {
 				con.Open();
 			}
@@ -260,6 +260,8 @@ namespace Chess
 				Console.WriteLine("Error opening connection to the database file " + DBfile + "; ErrorMessage: " + e.Message);
 				select_total_games.Dispose();
 				select_total_games = null;
+				select_games.Dispose();
+				select_games = null;
 				select_games_permove.Dispose();
 				select_games_permove = null;
 				create_next_moves.Dispose();
@@ -447,6 +449,10 @@ namespace Chess
 					if(select_total_games != null) {
 						select_total_games.Dispose();
 						select_total_games = null;
+					}
+					if(select_games != null) {
+						select_games.Dispose();
+						select_games = null;
 					}
 					if(select_games_permove != null) {
 						select_games_permove.Dispose();

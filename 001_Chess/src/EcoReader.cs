@@ -52,8 +52,8 @@ namespace Chess
  	    }
 		
 		/// <summary>
-		/// Removes {} comments, nested () variations, $ NAGs, ! and ? marks and everything after a
-		/// ;, and collapses whitespace runs into one space.
+		/// Removes {} comments, nested () variations, $ NAGs, ! and ? marks and the rest of the line
+		/// after a ;, and collapses whitespace runs into one space.
 		/// </summary>
 		private string _normalize_moves(string s)
 		{
@@ -74,7 +74,11 @@ namespace Chess
 					continue;
 				}
 				// ignore everything till the end of line
-				if(c == ';') break;
+				if(c == ';') {
+					i = s.IndexOf('\n', i) - 1;
+					if(i < 0) break;
+					continue;
+				}
 				if(c == '{') {
 					annotation_in = true;
 					continue;
@@ -210,16 +214,16 @@ namespace Chess
 			// get the line either empty or starting with [ as the last tag or the first move
 			while((_line == "" || _line.StartsWith("[")) && !Reader.EndOfStream)
 				_line = Reader.ReadLine().Trim('\t').Trim(' ');
-			// The trailing space makes a single-line game ending in "*" match "* ". Otherwise
-			// lines are joined until one ends with '*', which is the only result marker handled
-			// here.
-			s = _line + ' ';
+			// The trailing newline makes a single-line game ending in "*" match "*\n". Otherwise
+			// lines are joined, each ending with a newline so that a ';' comment stops there,
+			// until one ends with '*', which is the only result marker handled here.
+			s = _line + '\n';
 			// multi line content, eof is not checked as it's already got before
-			if(!s.EndsWith("* ")) {
+			if(!s.EndsWith("*\n")) {
 				while(!Reader.EndOfStream) {
 					s += Reader.ReadLine().TrimEnd(' ');
 					if(s.Last() == '*') break;
-					s += ' ';
+					s += '\n';
 				}
 			}
 			s = _normalize_moves(s);

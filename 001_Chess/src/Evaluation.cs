@@ -57,6 +57,8 @@ namespace Chess
 			}
 			b = b.MakeMove(ref move);
 			Move next_move;
+			// a kept result was trimmed, so the next move needs its space back
+			if(Variation != "") Variation += " ";
 			foreach(string m in moves_uci) {
 			    if(m == "") continue;
 				next_move = new Move(b, m);
@@ -93,6 +95,8 @@ namespace Chess
 			if(moves_uci == null) return "";
 			Move next_move = null;
 			Board b = new Board(fen);
+			// a kept result was trimmed, so the next move needs its space back
+			if(Variation != "") Variation += " ";
 			foreach(string m in moves_uci) {
 			    if(m == "") continue;
 				next_move = new Move(b, m);

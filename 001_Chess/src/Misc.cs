@@ -40,14 +40,16 @@ namespace Chess
         public static int proc_number(string lang)
         {
             UInt32 processor_num = 0; //Запрашиваем число процессоров 
+            ManagementClass msc = null;
+            ManagementObjectCollection moc = null;
 
             try
             {
-                ManagementClass msc = new System.Management.ManagementClass("win32_processor");
+                msc = new System.Management.ManagementClass("win32_processor");
 
                 if (msc != null)
                 {
-                    ManagementObjectCollection moc = msc.GetInstances();
+                    moc = msc.GetInstances();
                     if (moc != null)
                     {
                         foreach (ManagementObject mo in moc)
@@ -82,6 +84,12 @@ namespace Chess
                     Console.WriteLine("Unable to determine the number of logical processors, error " + ex.Message);
                     Console.WriteLine("Please manually set threads parameter in the configuration file for best performance");
                 }
+            }
+            finally
+            {
+                // a failed query still releases the WMI objects
+                moc?.Dispose();
+                msc?.Dispose();
             }
 
             return (int)processor_num;

@@ -768,8 +768,7 @@ namespace Chess
 
         /// <summary>
         /// In chess 960, UCI castling is written as the king square followed by its rook square.
-        /// The rook is taken as the first one on the back rank on the matching side of the king, so
-        /// with two such rooks the one with the lower index wins.
+        /// The rook is the castling rook that the position records for that side.
         /// </summary>
         private void _san2uci()
         {
@@ -791,7 +790,7 @@ namespace Chess
                     // to the king side
                     if (castling == CastlingSide.Kingside)
                     {
-                        if (sq.Rank == castling_rank[(byte)ChessBoard.MovingPiece.Color] && sq.File > king.File)
+                        if (sq.Rank == castling_rank[(byte)ChessBoard.MovingPiece.Color] && sq.File > king.File && sq.File == ChessBoard.Fen.CastlingRook[(byte)castling - 1, (byte)ChessBoard.MovingPiece.Color])
                         {
                             UCImove = ChessBoard.MovingPiece.Square.Name.ToString() + sq.Name.ToString();
                             return;
@@ -800,7 +799,7 @@ namespace Chess
                     // to the queen side
                     else
                     {
-                        if (sq.Rank == castling_rank[(byte)ChessBoard.MovingPiece.Color] && sq.File < king.File)
+                        if (sq.Rank == castling_rank[(byte)ChessBoard.MovingPiece.Color] && sq.File < king.File && sq.File == ChessBoard.Fen.CastlingRook[(byte)castling - 1, (byte)ChessBoard.MovingPiece.Color])
                         {
                             UCImove = ChessBoard.MovingPiece.Square.Name.ToString() + sq.Name.ToString();
                             return;
@@ -863,23 +862,30 @@ namespace Chess
                 }
 
                 // if we have got at least one candidate except the moving piece one
+                bool same_rank = false, same_file = false, other = false;
                 foreach (Square s in src_squares)
                 {
                     if (ChessBoard.MovingPiece.Square.Name != s.Name)
                     {
                         // if we search it in only one dimension
                         if (ChessBoard.MovingPiece.Square.Rank == s.Rank)
-                            SANmove += ChessBoard.MovingPiece.Square.File.ToString();
+                            same_rank = true;
                         else if (ChessBoard.MovingPiece.Square.File == s.File)
-                            SANmove += ((byte)ChessBoard.MovingPiece.Square.Rank + 1).ToString();
+                            same_file = true;
                         // equal like piece, 2D search
                         else if (ChessBoard.MovingPiece.Square.Rank == s.Rank && ChessBoard.MovingPiece.Square.File == s.File)
-                            SANmove += ChessBoard.MovingPiece.Square.Name.ToString();
+                            same_rank = same_file = true;
                         // different like piece, 1D search
                         else
-                            SANmove += ChessBoard.MovingPiece.Square.File.ToString();
+                            other = true;
                     }
                 }
+                // the file is written unless a rival shares it, the rank when one does, and both
+                // when rivals share each
+                if (same_rank || (other && !same_file))
+                    SANmove += ChessBoard.MovingPiece.Square.File.ToString();
+                if (same_file)
+                    SANmove += ((byte)ChessBoard.MovingPiece.Square.Rank + 1).ToString();
             }
 
             // in case of a capture
@@ -906,14 +912,14 @@ namespace Chess
         protected Move(Move move)
         {
             Type = move.Type;
-            // These Clone calls need SANmove and UCImove to be non-null. Both are set only on a
-            // successful parse, so copying a Move whose parse failed throws.
-            SANmove = (string)move.SANmove.Clone();
-            UCImove = (string)move.UCImove.Clone();
+            // The notations and squares are set only on a successful parse, so a Move whose parse
+            // failed is copied with them null.
+            SANmove = (string)move.SANmove?.Clone();
+            UCImove = (string)move.UCImove?.Clone();
 
             ChessBoard = (Board)move.ChessBoard.Clone();
-            SourceSquare = (Square)move.SourceSquare.Clone();
-            DestinationSquare = (Square)move.DestinationSquare.Clone();
+            SourceSquare = (Square)move.SourceSquare?.Clone();
+            DestinationSquare = (Square)move.DestinationSquare?.Clone();
 
             MoveNAG = move.MoveNAG;
 
@@ -1041,8 +1047,8 @@ namespace Chess
         // a protected constructor for a deep copy
         protected Opcode(Opcode opcode)
         {
-            // Name and Value are copied only when present. IsValid is not copied and so reads
-            // false on a clone.
+            // Name and Value are copied only when present.
+            IsValid = opcode.IsValid;
             if (opcode.Name != null)
                 Name = (string)opcode.Name.Clone();
 

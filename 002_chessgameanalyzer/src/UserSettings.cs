@@ -281,11 +281,10 @@ namespace chessgame_analyzer
             comboBoxEcoCp.SelectedItem = Properties.Settings.Default.eco_cp;
             comboBoxCommentsCp.SelectedItem = Properties.Settings.Default.comments_cp;
             
-			// The stored decimal is turned into text and matched against the item strings. For
-			// example, 1m becomes "1" and matches, but 1.0m becomes "1.0" and would leave the
-			// combo unselected.
-			comboBoxMaxDeepFiles.SelectedItem = Properties.Settings.Default.max_deep_db_files.ToString();
-            comboBoxMaxDBfiles.SelectedItem = Properties.Settings.Default.compiler_db_files.ToString();
+			// The stored decimal is turned into text, which selects the matching item. For
+			// example, 1m becomes "1" and matches; a count typed earlier stays as typed text.
+			comboBoxMaxDeepFiles.Text = Properties.Settings.Default.max_deep_db_files.ToString();
+            comboBoxMaxDBfiles.Text = Properties.Settings.Default.compiler_db_files.ToString();
             
 			// Setting Value outside a control's Minimum..Maximum throws
 			// ArgumentOutOfRangeException, so every stored number must lie within the range set in
@@ -443,10 +442,10 @@ namespace chessgame_analyzer
             Properties.Settings.Default.eco_cp = comboBoxEcoCp.SelectedItem.ToString();
             Properties.Settings.Default.comments_cp = comboBoxCommentsCp.SelectedItem.ToString();
             
-			// The item text is parsed back into a decimal, which reverses the ToString used in the
-			// constructor. The text must be numeric in the current culture.
-			Properties.Settings.Default.max_deep_db_files = decimal.Parse(comboBoxMaxDeepFiles.SelectedItem.ToString());
-            Properties.Settings.Default.compiler_db_files = decimal.Parse(comboBoxMaxDBfiles.SelectedItem.ToString());
+			// The text, chosen or typed, is parsed back into a decimal, which reverses the ToString
+			// used in the constructor. The text must be numeric in the current culture.
+			Properties.Settings.Default.max_deep_db_files = decimal.Parse(comboBoxMaxDeepFiles.Text);
+            Properties.Settings.Default.compiler_db_files = decimal.Parse(comboBoxMaxDBfiles.Text);
             
 			Properties.Settings.Default.blunder = numericUpDownBlunder.Value;
 			Properties.Settings.Default.cache_size = numericUpDownCacheSize.Value;
@@ -1338,8 +1337,13 @@ namespace chessgame_analyzer
 			this.Parent.Refresh();
 		}
 
+		/// <summary>
+		/// The controls wrote their changes into the settings as they were made, so the saved
+		/// values are read back, and the language with them.
+		/// </summary>
 		private void buttonGeneralCancel_Click(object sender, System.EventArgs e) {
-			
+			Properties.Settings.Default.Reload();
+			Program.lang = Properties.Settings.Default.lang;
 		}
 
 		/// <summary>
