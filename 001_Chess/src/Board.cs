@@ -249,11 +249,11 @@ namespace Chess
             // only rooks and queens attack along a rank
             for (PieceType t = PieceType.rook; t <= PieceType.queen; t++)
             {
-                king.Name = (SquareName)BitScanner.LSbit(Occupations[((byte)SideToMove << 3) + (byte)PieceType.king]);
+                king.Name = BitScanner.LSbit(Occupations[((byte)SideToMove << 3) + (byte)PieceType.king]);
                 UInt64 all_rooks_or_queens = Occupations[((byte)OpponentColor << 3) + (byte)t];
                 // LSbit returns a value of at least SquareName.none once the bitboard is empty.
                 // Every scan loop in this class relies on that to stop.
-                while ((rook_queen.Name = (SquareName)BitScanner.LSbit(all_rooks_or_queens)) < SquareName.none)
+                while ((rook_queen.Name = BitScanner.LSbit(all_rooks_or_queens)) < SquareName.none)
                 {
                     all_rooks_or_queens ^= (UInt64)1 << (byte)rook_queen.Name;
                     if (king.Rank == rook_queen.Rank)
@@ -282,7 +282,7 @@ namespace Chess
                             }
                         }
                     } // if (king.Rank == rook_queen.Rank)
-                } // while ((rook_queen.Name = (SquareName)BitScanner.LSbit(all_rooks_or_queens)) < SquareName.none)
+                } // while ((rook_queen.Name = BitScanner.LSbit(all_rooks_or_queens)) < SquareName.none)
             }
             return true;
         }
@@ -712,9 +712,9 @@ namespace Chess
         {
             // Offset of the first square of each home rank, indexed by colour: 0 for a1, 56 for
             // a8. A castling rook's file plus this gives its square.
-            byte[] ooR = { 0, 56 }; // first square of the home ranks
+            byte[] homeRankStart = { 0, 56 }; // first square of the home ranks
             UInt64 moves = 0, checkBoard = 0, kingForbiddenSqr = 0, protectedPieces = 0,
-                checkerAttackBlocker = 0, checkAttacker = 0, checkerAttacker = 0, checkAttackerBlocker = 0;
+                blockingSquares = 0, checkerToCapture = 0, checkers = 0, allMoves = 0;
 
             /* PiecesOnSquares and MovesFromSquares are completely different. MovesFromSquares can contain 
              * moves that are theoretically possible without checking for pinned pieces and le like. */
@@ -733,9 +733,9 @@ namespace Chess
             this.IsStaleMate = false;
             this.IsMate = false;
             ChessPiece my_king = new ChessPiece(PieceType.king, SideToMove);
-            my_king.Square.Name = (SquareName)BitScanner.LSbit(this.Occupations[(byte)my_king.Name]);
+            my_king.Square.Name = BitScanner.LSbit(this.Occupations[(byte)my_king.Name]);
             ChessPiece opp_king = new ChessPiece(PieceType.king, OpponentColor);
-            opp_king.Square.Name = (SquareName)BitScanner.LSbit(this.Occupations[(byte)opp_king.Name]);
+            opp_king.Square.Name = BitScanner.LSbit(this.Occupations[(byte)opp_king.Name]);
             // The own king is taken off the board while enemy slider rays are generated, so rays
             // pass through its square. Squares behind the king then count as forbidden and the
             // king cannot step back along a check line. It is restored below, and that order must
@@ -758,7 +758,7 @@ namespace Chess
             SquareName pinned;
 
             // bishops, rooks and queens
-            while ((cp.Name = (SquareName)BitScanner.LSbit(opp_bishops)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(opp_bishops)) < SquareName.none)
             {
                 opp_bishops ^= (UInt64)1 << (byte)cp.Name;
                 // These unrestricted enemy ray sets are kept in MovesFromSquares. The check test
@@ -771,10 +771,10 @@ namespace Chess
                 checkBoard &= Occupations[side2Move + 7];
                 // Only the lowest square is taken. The pin finder returns at most one square per
                 // direction, and only one of those can lie on this attacker's rays.
-                if ((pinned = (SquareName)BitScanner.LSbit(checkBoard)) < SquareName.none)
+                if ((pinned = BitScanner.LSbit(checkBoard)) < SquareName.none)
                     pin[pinCount++] = (UInt16)(((int)cp.Name << 6) + (int)pinned);
             }
-            while ((cp.Name = (SquareName)BitScanner.LSbit(opp_rooks)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(opp_rooks)) < SquareName.none)
             {
                 opp_rooks ^= (UInt64)1 << (byte)cp.Name;
                 moves = MovesFromSquares[(int)cp.Name] = _generate_rook_moves(cp);
@@ -782,10 +782,10 @@ namespace Chess
                 checkBoard = _rook_pin_finder(cp, my_king.Square);
                 checkBoard &= MovesFromSquares[(int)cp.Name];
                 checkBoard &= Occupations[side2Move + 7];
-                if ((pinned = (SquareName)BitScanner.LSbit(checkBoard)) < SquareName.none)
+                if ((pinned = BitScanner.LSbit(checkBoard)) < SquareName.none)
                     pin[pinCount++] = (UInt16)(((int)cp.Name << 6) + (int)pinned);
             }
-            while ((cp.Name = (SquareName)BitScanner.LSbit(opp_queens)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(opp_queens)) < SquareName.none)
             {
                 opp_queens ^= (UInt64)1 << (byte)cp.Name;
                 moves = MovesFromSquares[(int)cp.Name] = _generate_bishop_moves(cp) | _generate_rook_moves(cp);
@@ -793,7 +793,7 @@ namespace Chess
                 checkBoard = _bishop_pin_finder(cp, my_king.Square) | _rook_pin_finder(cp, my_king.Square);
                 checkBoard &= MovesFromSquares[(int)cp.Name];
                 checkBoard &= Occupations[side2Move + 7];
-                if ((pinned = (SquareName)BitScanner.LSbit(checkBoard)) < SquareName.none)
+                if ((pinned = BitScanner.LSbit(checkBoard)) < SquareName.none)
                     pin[pinCount++] = (UInt16)(((int)cp.Name << 6) + (int)pinned);
             }
             // The king is put back before the pawn code, which reads PiecesOnSquares around it.
@@ -801,7 +801,7 @@ namespace Chess
 
             // pawns
             sbyte[,] sign = { { 7, 9 }, { -9, -7 } };
-            while ((cp.Name = (SquareName)BitScanner.LSbit(opp_pawns)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(opp_pawns)) < SquareName.none)
             {
                 opp_pawns ^= (UInt64)1 << (byte)cp.Name;
                 checkBoard = 0;
@@ -825,7 +825,7 @@ namespace Chess
 
 
             // knights
-            while ((cp.Name = (SquareName)BitScanner.LSbit(opp_knights)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(opp_knights)) < SquareName.none)
             {
                 opp_knights ^= (UInt64)1 << (byte)cp.Name;
                 moves = _generate_knight_moves(cp.Name);
@@ -847,12 +847,12 @@ namespace Chess
             // whose stored attack set holds the king bit is a checker.
             if ((kingForbiddenSqr & my_king.Square.BitSquare) > 0)
             {
-                while ((cp.Name = (SquareName)BitScanner.LSbit(opp_boards)) < SquareName.none)
+                while ((cp.Name = BitScanner.LSbit(opp_boards)) < SquareName.none)
                 {
                     opp_boards ^= (UInt64)1 << (byte)cp.Name;
                     if ((MovesFromSquares[(int)(cp.Name)] & my_king.Square.BitSquare) > 0)
                     {
-                        checkerAttacker |= (UInt64)1 << (byte)cp.Name;
+                        checkers |= (UInt64)1 << (byte)cp.Name;
                     }
                 }
             }
@@ -875,26 +875,26 @@ namespace Chess
                 // CastlingRook holds a file, indexed [side - 1, colour]. Adding the home rank
                 // offset gives the rook's square, and Chess960 rook files work the same way.
                 rook.Square.Name = (SquareName)(
-                    (byte)Fen.CastlingRook[(byte)CastlingSide.Kingside - 1, (byte)SideToMove] + ooR[(byte)SideToMove]);
-                UInt64 opp_king2rook = (UInt64)1 << (byte)my_king.Square.File;
-                UInt64 my_rook2rook = (UInt64)1 << (byte)Fen.CastlingRook[(byte)CastlingSide.Kingside - 1, (byte)SideToMove];
+                    (byte)Fen.CastlingRook[(byte)CastlingSide.Kingside - 1, (byte)SideToMove] + homeRankStart[(byte)SideToMove]);
+                UInt64 king_path = (UInt64)1 << (byte)my_king.Square.File;
+                UInt64 rook_path = (UInt64)1 << (byte)Fen.CastlingRook[(byte)CastlingSide.Kingside - 1, (byte)SideToMove];
                 UInt64 board2Ignore = Occupations[8];
                 // These lines build the squares from the king's file up to the g-file, which must
                 // be empty and unattacked. With the king on e: 1 << 4 = 16, minus 1 gives 15, and
                 // 15 ^ 127 gives files e, f and g.
-                opp_king2rook--;
-                opp_king2rook ^= 0b1111111; //127
-                opp_king2rook <<= ooR[(byte)SideToMove];
+                king_path--;
+                king_path ^= 0b1111111; //127
+                king_path <<= homeRankStart[(byte)SideToMove];
                 // These lines build the squares the rook crosses up to the f-file. With the rook
                 // on h: 1 << 7 = 128, minus 1 gives 127, and 127 ^ 31 gives files f and g.
-                my_rook2rook--;
-                my_rook2rook ^= 0b11111; //31
-                my_rook2rook <<= ooR[(byte)SideToMove];
+                rook_path--;
+                rook_path ^= 0b11111; //31
+                rook_path <<= homeRankStart[(byte)SideToMove];
                 // The king and the castling rook themselves are ignored when testing for empty
                 // squares. In Chess960 either one may stand on the other's path.
                 board2Ignore ^= my_king.Square.BitSquare | rook.Square.BitSquare;
-                if ((opp_king2rook & kingForbiddenSqr) == 0 && (opp_king2rook & board2Ignore) == 0 
-                    && (my_rook2rook & board2Ignore) == 0)
+                if ((king_path & kingForbiddenSqr) == 0 && (king_path & board2Ignore) == 0 
+                    && (rook_path & board2Ignore) == 0)
                 {
                     // In Chess960 castling is encoded as the king moving onto its own rook's
                     // square. In standard chess the king's target is g1 or g8.
@@ -907,23 +907,23 @@ namespace Chess
             {
                 ChessPiece rook = new ChessPiece(PieceType.rook, SideToMove);
                 rook.Square.Name = (SquareName)(
-                    (byte)Fen.CastlingRook[(byte)CastlingSide.Queenside - 1, (byte)SideToMove] + ooR[(byte)SideToMove]);
+                    (byte)Fen.CastlingRook[(byte)CastlingSide.Queenside - 1, (byte)SideToMove] + homeRankStart[(byte)SideToMove]);
                 // Queenside king path: with the king on e, 1 << 5 = 32, minus 1 gives 31, and 31 ^
                 // 3 gives files c, d and e. The b-file does not need to be safe.
-                UInt64 opp_king2rook = (UInt64)1 << ((byte)my_king.Square.File + 1);
+                UInt64 king_path = (UInt64)1 << ((byte)my_king.Square.File + 1);
                 // Queenside rook path: with the rook on a, 1 << 1 = 2, minus 1 gives 1, and 1 ^ 15
                 // gives files b, c and d.
-                UInt64 my_rook2rook = (UInt64)1 << ((byte)Fen.CastlingRook[(byte)CastlingSide.Queenside - 1, (byte)SideToMove] + 1);
+                UInt64 rook_path = (UInt64)1 << ((byte)Fen.CastlingRook[(byte)CastlingSide.Queenside - 1, (byte)SideToMove] + 1);
                 UInt64 board2Ignore = Occupations[8];
-                opp_king2rook--;
-                opp_king2rook ^= 0b11; //3
-                opp_king2rook <<= ooR[(byte)SideToMove];
-                my_rook2rook--;
-                my_rook2rook ^= 0b1111; //15
-                my_rook2rook <<= ooR[(byte)SideToMove];
+                king_path--;
+                king_path ^= 0b11; //3
+                king_path <<= homeRankStart[(byte)SideToMove];
+                rook_path--;
+                rook_path ^= 0b1111; //15
+                rook_path <<= homeRankStart[(byte)SideToMove];
                 board2Ignore ^= my_king.Square.BitSquare | rook.Square.BitSquare;
-                if ((opp_king2rook & kingForbiddenSqr) == 0 && (opp_king2rook & board2Ignore) == 0 && 
-                    (my_rook2rook & board2Ignore) == 0)
+                if ((king_path & kingForbiddenSqr) == 0 && (king_path & board2Ignore) == 0 && 
+                    (rook_path & board2Ignore) == 0)
                 {
                     if (Fen.IsChess960) MovesFromSquares[(byte)my_king.Square.Name] |= rook.Square.BitSquare;
                     else MovesFromSquares[(byte)my_king.Square.Name] |=
@@ -932,13 +932,13 @@ namespace Chess
             }
             // This collects every legal destination of the side to move. If it stays 0, there is
             // no legal move, which means mate or stalemate.
-            checkAttackerBlocker |= MovesFromSquares[(byte)my_king.Square.Name];
+            allMoves |= MovesFromSquares[(byte)my_king.Square.Name];
 
             // This is an assignment: IsCheck is set to whether the king's square is attacked, and
             // that value is then tested.
             if (IsCheck = Convert.ToBoolean(Occupations[side2Move + (byte)PieceType.king] & kingForbiddenSqr))
             {
-                Byte checkerCount = BitScanner.BitCount(checkerAttacker);
+                Byte checkerCount = BitScanner.BitCount(checkers);
                 // With two checkers neither can be both blocked and captured, so all non-king
                 // pieces are cleared and get no moves.
                 if (checkerCount > 1)
@@ -952,10 +952,10 @@ namespace Chess
                 }
                 else if (checkerCount == 1)
                 {
-                    checkingPiece.Name = (SquareName)BitScanner.LSbit(checkerAttacker);
-                    checkAttacker = checkerAttacker;
+                    checkingPiece.Name = BitScanner.LSbit(checkers);
+                    checkerToCapture = checkers;
                     // A knight or pawn check cannot be blocked. Only capturing the checker is
-                    // added, through checkAttacker.
+                    // added, through checkerToCapture.
                     if (PiecesOnSquares[(byte)checkingPiece.Name] != (PieceName)(oppSide2Move + (byte)PieceType.knight) &&
                         PiecesOnSquares[(byte)checkingPiece.Name] != (PieceName)(oppSide2Move + (byte)PieceType.pawn))
                     {
@@ -1055,13 +1055,13 @@ namespace Chess
                         }
                         // Holds the blocking squares. Each piece's moves are then limited to these
                         // squares plus the checker's square.
-                        checkerAttackBlocker = checkBoard;
+                        blockingSquares = checkBoard;
                         #endregion
                     }
                 }
             } // if (IsCheck = Convert.ToBoolean(Occupations[side2Move + (byte)PieceType.king] & kingForbiddenSqr))
 
-            while ((cp.Name = (SquareName)BitScanner.LSbit(my_bishops)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(my_bishops)) < SquareName.none)
             {
                 my_bishops ^= (UInt64)1 << (byte)cp.Name;
                 pinnedBy.Name = SquareName.none;
@@ -1088,11 +1088,11 @@ namespace Chess
                 MovesFromSquares[(byte)cp.Name] = moves ^ (moves & Occupations[side2Move + 7]);
                 // In check only blocks or capture of the checker remain. Out of check both masks
                 // are 0 and nothing is filtered.
-                if (checkerAttackBlocker > 0) MovesFromSquares[(byte)cp.Name] &= (checkerAttackBlocker | checkAttacker);
-                else if (checkAttacker > 0) MovesFromSquares[(byte)cp.Name] &= checkAttacker;
-                checkAttackerBlocker |= MovesFromSquares[(byte)cp.Name];
+                if (blockingSquares > 0) MovesFromSquares[(byte)cp.Name] &= (blockingSquares | checkerToCapture);
+                else if (checkerToCapture > 0) MovesFromSquares[(byte)cp.Name] &= checkerToCapture;
+                allMoves |= MovesFromSquares[(byte)cp.Name];
             }
-            while ((cp.Name = (SquareName)BitScanner.LSbit(my_rooks)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(my_rooks)) < SquareName.none)
             {
                 my_rooks ^= (UInt64)1 << (byte)cp.Name;
                 pinnedBy.Name = SquareName.none;
@@ -1113,11 +1113,11 @@ namespace Chess
                 }
                 else moves = _generate_rook_moves(cp);
                 MovesFromSquares[(byte)cp.Name] = moves ^ (moves & Occupations[side2Move + 7]);
-                if (checkerAttackBlocker > 0) MovesFromSquares[(byte)cp.Name] &= (checkerAttackBlocker | checkAttacker);
-                else if (checkAttacker > 0) MovesFromSquares[(byte)cp.Name] &= checkAttacker;
-                checkAttackerBlocker |= MovesFromSquares[(byte)cp.Name];
+                if (blockingSquares > 0) MovesFromSquares[(byte)cp.Name] &= (blockingSquares | checkerToCapture);
+                else if (checkerToCapture > 0) MovesFromSquares[(byte)cp.Name] &= checkerToCapture;
+                allMoves |= MovesFromSquares[(byte)cp.Name];
             }
-            while ((cp.Name = (SquareName)BitScanner.LSbit(my_queens)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(my_queens)) < SquareName.none)
             {
                 my_queens ^= (UInt64)1 << (byte)cp.Name;
                 pinnedBy.Name = SquareName.none;
@@ -1143,9 +1143,9 @@ namespace Chess
                     moves |= _generate_rook_moves(cp);
                 }
                 MovesFromSquares[(byte)cp.Name] = moves ^ (moves & Occupations[side2Move + 7]);
-                if (checkerAttackBlocker > 0) MovesFromSquares[(byte)cp.Name] &= (checkerAttackBlocker | checkAttacker);
-                else if (checkAttacker > 0) MovesFromSquares[(byte)cp.Name] &= checkAttacker;
-                checkAttackerBlocker |= MovesFromSquares[(byte)cp.Name];
+                if (blockingSquares > 0) MovesFromSquares[(byte)cp.Name] &= (blockingSquares | checkerToCapture);
+                else if (checkerToCapture > 0) MovesFromSquares[(byte)cp.Name] &= checkerToCapture;
+                allMoves |= MovesFromSquares[(byte)cp.Name];
             }
             // Per colour: single push offset, then the offsets of the two diagonal captures toward
             // the a-side and the h-side.
@@ -1153,7 +1153,7 @@ namespace Chess
             // Per colour: start rank for the double push, the rank a pawn must stand on to capture
             // en passant, and the rank of the en passant target square.
             Ranks[,] ranks = { { Ranks.r2, Ranks.r5, Ranks.r6 }, { Ranks.r7, Ranks.r4, Ranks.r3 } };
-            while ((cp.Name = (SquareName)BitScanner.LSbit(my_pawns)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(my_pawns)) < SquareName.none)
             {
                 my_pawns ^= (UInt64)1 << (byte)cp.Name;
                 moves = 0;
@@ -1305,8 +1305,8 @@ namespace Chess
                         }
                     }
                     MovesFromSquares[(byte)cp.Name] = moves;
-                    if (checkerAttackBlocker > 0) MovesFromSquares[(byte)cp.Name] &= (checkerAttackBlocker | checkAttacker);
-                    else if (checkAttacker > 0)
+                    if (blockingSquares > 0) MovesFromSquares[(byte)cp.Name] &= (blockingSquares | checkerToCapture);
+                    else if (checkerToCapture > 0)
                     {
                         // A double-pushed pawn giving check can be removed en passant although the
                         // target square is not the checker's square. The moves are then limited to
@@ -1317,12 +1317,12 @@ namespace Chess
                             (f == (Files)(Fen.EnPassant - 1) || f == (Files)((byte)Fen.EnPassant + 1)))
                             MovesFromSquares[(byte)cp.Name] &= (UInt64)1 << ((byte)ranks[(byte)SideToMove, 2] << 3) +
                                 (byte)Fen.EnPassant;
-                        else MovesFromSquares[(byte)cp.Name] &= checkAttacker;
+                        else MovesFromSquares[(byte)cp.Name] &= checkerToCapture;
                     }
                 }
-                checkAttackerBlocker |= MovesFromSquares[(byte)cp.Name];
-            } // while ((cp.Name = (SquareName)BitScanner.LSbit(my_pawns)) < SquareName.none)
-            while ((cp.Name = (SquareName)BitScanner.LSbit(my_knights)) < SquareName.none)
+                allMoves |= MovesFromSquares[(byte)cp.Name];
+            } // while ((cp.Name = BitScanner.LSbit(my_pawns)) < SquareName.none)
+            while ((cp.Name = BitScanner.LSbit(my_knights)) < SquareName.none)
             {
                 my_knights ^= (UInt64)1 << (byte)cp.Name;
                 pinnedBy.Name = SquareName.none;
@@ -1340,13 +1340,13 @@ namespace Chess
                 {
                     moves = _generate_knight_moves(cp.Name);
                     MovesFromSquares[(byte)cp.Name] = moves ^ (moves & Occupations[side2Move + 7]);
-                    if (checkerAttackBlocker > 0) MovesFromSquares[(byte)cp.Name] &= (checkerAttackBlocker | checkAttacker);
-                    else if (checkAttacker > 0) MovesFromSquares[(byte)cp.Name] &= checkAttacker;
-                    checkAttackerBlocker |= MovesFromSquares[(byte)cp.Name];
+                    if (blockingSquares > 0) MovesFromSquares[(byte)cp.Name] &= (blockingSquares | checkerToCapture);
+                    else if (checkerToCapture > 0) MovesFromSquares[(byte)cp.Name] &= checkerToCapture;
+                    allMoves |= MovesFromSquares[(byte)cp.Name];
                 }
             }
 
-            if (checkAttackerBlocker == 0)
+            if (allMoves == 0)
             {
                 // On mate IsCheck is cleared, so callers see IsMate alone. MakeMove then appends
                 // "#" instead of "+".
@@ -1431,10 +1431,10 @@ namespace Chess
                             move.DestinationSquare.BitSquare;
                         if ((CapturedPiece & PieceName.white) == PieceName.white_rook) // a rook has been captured
                         {
-                            byte[] ooR = { 0, 56 }; // first square of the home ranks
+                            byte[] homeRankStart = { 0, 56 }; // first square of the home ranks
                             if (move.DestinationSquare.Name == 
                                 (SquareName)((byte)Fen.CastlingRook[(byte)CastlingSide.Kingside - 1, 
-                                    (byte)OpponentColor] + ooR[(byte)OpponentColor]))
+                                    (byte)OpponentColor] + homeRankStart[(byte)OpponentColor]))
                             {
                                 // A captured castling rook still on its home square removes the
                                 // opponent's right for that side. The mask 0b1111 keeps every
@@ -1444,7 +1444,7 @@ namespace Chess
                             } 
                             else if (move.DestinationSquare.Name == 
                                 (SquareName)((byte)Fen.CastlingRook[(byte)CastlingSide.Queenside - 1, 
-                                    (byte)OpponentColor] + ooR[(byte)OpponentColor]))
+                                    (byte)OpponentColor] + homeRankStart[(byte)OpponentColor]))
                             {
                                 Fen.CastlingRights &= (CastlingRightsEnum)(0b1111 ^ (2 << ((byte)OpponentColor << 1)));
                                 Fen.CastlingRook[(byte)CastlingSide.Queenside - 1, (byte)OpponentColor] = Files.none;
@@ -1456,26 +1456,26 @@ namespace Chess
                 // short/long castling
                 SquareName[,] castlingKingSquares = new SquareName[2, 2] { { SquareName.g1, SquareName.g8 }, 
                     { SquareName.c1, SquareName.c8 } }; // override this setup in Chess960
-                byte ll_ss = 0;
+                byte wing = 0;
                 if (this.MovingPiece.Type == PieceType.king)
                 {
                     if (move.IsCastling)
                     {
-                        ll_ss = (byte)(((byte)move.Type & 12) - 1 >> 2);
-                        byte[] ooR = new byte[] { 0, 56 };
+                        wing = (byte)(((byte)move.Type & (byte)MoveType.AnyCastling) - 1 >> 2);
+                        byte[] homeRankStart = new byte[] { 0, 56 };
                         SquareName[,] rookDestinations = new SquareName[2, 2] { { SquareName.f1, SquareName.f8 }, 
                             { SquareName.d1, SquareName.d8 } };
                         SquareName rookOrigin = 
-                            (SquareName)Fen.CastlingRook[ll_ss, (byte)move.Color] + ooR[(byte)move.Color];
+                            (SquareName)Fen.CastlingRook[wing, (byte)move.Color] + homeRankStart[(byte)move.Color];
                         PieceName rook = (PieceName)(((byte)move.Color << 3) + (byte)PieceType.rook);
                         // in chess 960, the kings old location may be the target of the rook.
-                        if (rookOrigin != castlingKingSquares[ll_ss, (byte)move.Color])
+                        if (rookOrigin != castlingKingSquares[wing, (byte)move.Color])
                             PiecesOnSquares[(byte)rookOrigin] = PieceName.none;
-                        PiecesOnSquares[(byte)rookDestinations[ll_ss, (byte)move.Color]] = rook;
+                        PiecesOnSquares[(byte)rookDestinations[wing, (byte)move.Color]] = rook;
                         // XOR removes the rook from its origin and OR adds it at f or d, so a rook
                         // that does not move in Chess960 stays set.
                         Occupations[(byte)rook] ^= (UInt64)1 << (byte)rookOrigin;
-                        Occupations[(byte)rook] |= (UInt64)1 << (byte)rookDestinations[ll_ss, (byte)move.Color];
+                        Occupations[(byte)rook] |= (UInt64)1 << (byte)rookDestinations[wing, (byte)move.Color];
                     }
 
                     // a castling right is removed if the corresponding rook or the king has moved
@@ -1497,7 +1497,7 @@ namespace Chess
                     // note: dest.square for castling is measured for a standard chess position (g- or c-file)
                     // this setting is overridden for chess960.
                     if (Fen.IsChess960 && move.IsCastling) 
-                        move.DestinationSquare.Name = castlingKingSquares[ll_ss, (byte)move.Color];
+                        move.DestinationSquare.Name = castlingKingSquares[wing, (byte)move.Color];
                     // update the affected data structures
                     this.MovingPiece.Square.Name = move.DestinationSquare.Name;
                     this.PiecesOnSquares[(byte)move.DestinationSquare.Name] = this.MovingPiece.Name;
@@ -1547,12 +1547,12 @@ namespace Chess
             UInt64 black_board = Occupations[15];
             Square square = new Square();
             Byte material_white = 0, material_black = 0;
-            while ((square.Name = (SquareName)BitScanner.LSbit(white_board)) < SquareName.none)
+            while ((square.Name = BitScanner.LSbit(white_board)) < SquareName.none)
             {
                 white_board ^= square.BitSquare;
                 material_white += mvalues[(byte)PiecesOnSquares[(byte)square.Name] & 7];
             }
-            while ((square.Name = (SquareName)BitScanner.LSbit(black_board)) < SquareName.none)
+            while ((square.Name = BitScanner.LSbit(black_board)) < SquareName.none)
             {
                 black_board ^= square.BitSquare;
                 material_black += mvalues[(byte)PiecesOnSquares[(byte)square.Name] & 7];

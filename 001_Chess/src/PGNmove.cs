@@ -384,7 +384,7 @@ namespace Chess
                     // king contains g1/g8 or c1/c8. Row index castling-1 selects kingside (0) or
                     // queenside (1), and the column is the colour.
                     if ((ChessBoard.MovesFromSquares[(byte)castling_king.Square.Name] & (1UL << ((byte)castling_king_dst_ref[(byte)castling - 1, (byte)Color])))
-                            > (ulong)0)
+                            > 0)
                     {
                         DestinationSquare = new Square(castling_king_dst_ref[(byte)castling - 1, (byte)Color]);
                         Type |= MoveType.Valid;
@@ -402,7 +402,7 @@ namespace Chess
                 // In chess 960 castling is encoded as the king moving onto its own rook, so the
                 // check looks for the rook square in the legal moves of the king, not g1/c1.
                 if ((ChessBoard.MovesFromSquares[(byte)castling_king.Square.Name] & (1UL << ((byte)
-                        ChessBoard.Fen.CastlingRook[(byte)castling - 1, (byte)Color] + rank_adjustment[(byte)Color]))) > (ulong)0)
+                        ChessBoard.Fen.CastlingRook[(byte)castling - 1, (byte)Color] + rank_adjustment[(byte)Color]))) > 0)
                 {
                     DestinationSquare = new Square((SquareName)ChessBoard.Fen.CastlingRook[(byte)castling - 1, (byte)Color] + rank_adjustment[(byte)Color]);
                     Type |= MoveType.Valid;
@@ -480,7 +480,7 @@ namespace Chess
 
                     // check for en-passant move
                     if (DestinationSquare.Rank == en_passant_rank_ref[(byte)Color] &&
-                        (ChessBoard.MovesFromSquares[(byte)presumably_src_square] & (DestinationSquare.BitSquare)) > (ulong)0)
+                        (ChessBoard.MovesFromSquares[(byte)presumably_src_square] & (DestinationSquare.BitSquare)) > 0)
                     {
                         Square next_square = new Square();
                         ulong OpponentPawns = ChessBoard.Occupations[(byte)OppositeColor << 3 | (byte)PieceType.pawn];
@@ -539,7 +539,7 @@ namespace Chess
 
                     // A pawn on the matching file, or the single king, is taken at once. Other
                     // pieces are collected so that the disambiguation can be scored.
-                    if ((ChessBoard.MovesFromSquares[(byte)next_square.Name] & DestinationSquare.BitSquare) > (ulong)0)
+                    if ((ChessBoard.MovesFromSquares[(byte)next_square.Name] & DestinationSquare.BitSquare) > 0)
                         if ((ChessBoard.MovingPiece.Type == PieceType.pawn && next_square.File == src_file) ||
                                 ChessBoard.MovingPiece.Type == PieceType.king)
                         {
@@ -595,7 +595,7 @@ namespace Chess
             if (IsValid == false)
             {
                 // normal case
-                if ((ChessBoard.MovesFromSquares[(byte)ChessBoard.MovingPiece.Square.Name] & (DestinationSquare.BitSquare)) > (ulong)0)
+                if ((ChessBoard.MovesFromSquares[(byte)ChessBoard.MovingPiece.Square.Name] & (DestinationSquare.BitSquare)) > 0)
                 {
                     SourceSquare.Name = ChessBoard.MovingPiece.Square.Name;
                     Type |= MoveType.Valid;
@@ -638,7 +638,7 @@ namespace Chess
 
             // normal case, yeah. Maybe incorrect UCI descriptions are possible here (especially for chess 960), anyway, since it is
             // supposed to be a certainly correct one from a PGN move converter, so, we need nothing else but the normal case, yeah
-            if ((ChessBoard.MovesFromSquares[(byte)SourceSquare.Name] & DestinationSquare.BitSquare) > (ulong)0)
+            if ((ChessBoard.MovesFromSquares[(byte)SourceSquare.Name] & DestinationSquare.BitSquare) > 0)
             {
                 Type |= MoveType.Valid;
             }
@@ -854,7 +854,7 @@ namespace Chess
                 {
                     bit_occ ^= next_square.BitSquare;
 
-                    if ((ChessBoard.MovesFromSquares[(byte)next_square.Name] & DestinationSquare.BitSquare) > (ulong)0)
+                    if ((ChessBoard.MovesFromSquares[(byte)next_square.Name] & DestinationSquare.BitSquare) > 0)
                     {
                         src_squares.Add(next_square);
                         next_square = new Square();
