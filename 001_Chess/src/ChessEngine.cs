@@ -46,7 +46,7 @@ namespace Chess
 		private ushort _minimum_thinking_time;
 		#endregion
 		// The chess engine process
-		private Process p;
+		private Process _process;
 		// The chess engine process priority
 		private ProcessPriorityClass _process_priority;
 		// Use to detect redundant calls to Dispose
@@ -217,10 +217,10 @@ namespace Chess
 			{
 				if (_process_priority != value)
 				{
-					if (p != null)
+					if (_process != null)
 					{
 						_process_priority = value;
-						p.PriorityClass = _process_priority;
+						_process.PriorityClass = _process_priority;
 					}
 				}
 			}
@@ -246,24 +246,24 @@ namespace Chess
 		{
 			Path = engine_path;
 			_process_priority = process_priority;
-			p = new Process();
-			if (p == null)
+			_process = new Process();
+			if (_process == null)
 			{
 				Console.WriteLine("Error: unable to create a new chess engine process");
 				Console.WriteLine("engine_path " + engine_path + "; process_priority " + process_priority.ToString());
 				return;
 			}
-			p.StartInfo.FileName = Path;
-			p.StartInfo.UseShellExecute = false;
-			p.StartInfo.RedirectStandardInput = true;
-			p.StartInfo.RedirectStandardOutput = true;
-			p.StartInfo.RedirectStandardError = true;
+			_process.StartInfo.FileName = Path;
+			_process.StartInfo.UseShellExecute = false;
+			_process.StartInfo.RedirectStandardInput = true;
+			_process.StartInfo.RedirectStandardOutput = true;
+			_process.StartInfo.RedirectStandardError = true;
 			try
 			{
-				p.Start();
-				p.PriorityClass = process_priority;
+				_process.Start();
+				_process.PriorityClass = process_priority;
 				// disable the standard error because it's useless
-				p.StandardError.Close();
+				_process.StandardError.Close();
 				OptionType = new Dictionary<string, string>();
 				OptionDefaultIntValue = new Dictionary<string, int>();
 
@@ -296,9 +296,9 @@ namespace Chess
 			{
 				Console.WriteLine("An error occured trying to start the process " + Path + ": " + ex.Message);
 				// free the memory in use by engine process
-				p.Dispose();
+				_process.Dispose();
 				disposedValue = true;
-				p = null;
+				_process = null;
 				throw;
 			} // this will only work for a command line based application, it will be different for a Window style application
 			// The engine has to answer "uci" before any option can be validated, because SetOption
@@ -331,9 +331,9 @@ namespace Chess
 			string max_value = "";
 			string option_combo_var = "";
 
-			if (p != null)
+			if (_process != null)
 			{
-				p.StandardInput.WriteLine("uci");
+				_process.StandardInput.WriteLine("uci");
 				do
 				{
 					option_name = "";
@@ -344,7 +344,7 @@ namespace Chess
 					option_combo_var = "";
 					// ReadLine returns null when the engine exits before "uciok", and the ToLower
 					// call on the next line then throws.
-					line = p.StandardOutput.ReadLine();
+					line = _process.StandardOutput.ReadLine();
 					if (line.ToLower().StartsWith("id ")) // e.g "id name Houdini 6 Pro x64", "id author ..."
 					{
 						if (line.ToLower().Contains(" name ")) // WARNING in case of XC where there's no space
@@ -514,7 +514,7 @@ namespace Chess
 			bool success = false; // return value
 			string option_type = "";
 
-			if ((p != null) && (this.OptionType != null))
+			if ((_process != null) && (this.OptionType != null))
 			{
 				// if the name is in the OptionType we can use its type to select a more precise StandardInput
 				if (OptionType.ContainsKey(name))
@@ -522,13 +522,13 @@ namespace Chess
 					option_type = OptionType[name];
 					if (option_type == "button")
 					{
-						p.StandardInput.WriteLine("setoption name " + name);
+						_process.StandardInput.WriteLine("setoption name " + name);
 					}
 				}
 				else
 				{
 					Console.WriteLine("The option " + name + " appears to be unsupported by the engine " + Name + ". Will try to set it anyway...");
-					p.StandardInput.WriteLine("setoption name " + name);
+					_process.StandardInput.WriteLine("setoption name " + name);
 				}
 				success = IsReady();
 			}
@@ -549,7 +549,7 @@ namespace Chess
 			bool success = false; // return value
 			string option_type = "";//hash, check, combo...
 
-			if ((p != null) && (this.OptionType != null))
+			if ((_process != null) && (this.OptionType != null))
 			{
 				// if the name isn't in the OptionType list we will try anyway to set an option that we don't know the type
 				if (OptionType.ContainsKey(name))
@@ -559,15 +559,15 @@ namespace Chess
 					switch (option_type)
 					{
 						case "string":
-							p.StandardInput.WriteLine("setoption name " + name + " value " + value);
+							_process.StandardInput.WriteLine("setoption name " + name + " value " + value);
 							break;
 						case "combo":
-							p.StandardInput.WriteLine("setoption name " + name + " value " + value);
+							_process.StandardInput.WriteLine("setoption name " + name + " value " + value);
 							break;
 						case "button":
 							// A button is pressed only when no value is given.
 							if (value == "")
-								p.StandardInput.WriteLine("setoption name " + name);
+								_process.StandardInput.WriteLine("setoption name " + name);
 							break;
 					}
 				}
@@ -575,9 +575,9 @@ namespace Chess
 				{
 					Console.WriteLine("The option " + name + " appears to be unsupported by the engine " + Name + ". Will try to set it anyway...");
 					if (value != "")
-						p.StandardInput.WriteLine("setoption name " + name + " value " + value);
+						_process.StandardInput.WriteLine("setoption name " + name + " value " + value);
 					else
-						p.StandardInput.WriteLine("setoption name " + name);
+						_process.StandardInput.WriteLine("setoption name " + name);
 				}
 				// wait for a response from the engine
 				success = IsReady();
@@ -599,7 +599,7 @@ namespace Chess
 			bool success = false; // return value
 			string option_type = "";
 
-			if (p != null)
+			if (_process != null)
 			{
 				// if the name is not in the OptionType list we try to set an unknown option
 				if (OptionType.ContainsKey(name))
@@ -609,7 +609,7 @@ namespace Chess
 					if (option_type == "check")
 					{
 						// specific settings
-						p.StandardInput.WriteLine("setoption name " + name + " value " + value.ToString().ToLower());
+						_process.StandardInput.WriteLine("setoption name " + name + " value " + value.ToString().ToLower());
 						switch (name.ToLower())
 						{
 							case "tactical mode":
@@ -626,7 +626,7 @@ namespace Chess
 				}
 				else
 				{
-					p.StandardInput.WriteLine("setoption name " + name + " value " + value.ToString());
+					_process.StandardInput.WriteLine("setoption name " + name + " value " + value.ToString());
 				}
 				// wait for a response from the engine
 				success = IsReady();
@@ -648,7 +648,7 @@ namespace Chess
 			bool success = false; // return value
 			string option_type = "";
 
-			if ((p != null) && (this.OptionType != null))
+			if ((_process != null) && (this.OptionType != null))
 			{
 				// if the name is not in the OptionType list we try to set an unknown option
 				if (OptionType.ContainsKey(name))
@@ -658,7 +658,7 @@ namespace Chess
 					{
 						if ((value >= OptionMinValue[name]) && (value <= OptionMaxValue[name]))
 						{
-							p.StandardInput.WriteLine("setoption name " + name + " value " + value.ToString());
+							_process.StandardInput.WriteLine("setoption name " + name + " value " + value.ToString());
 							// some options require special treatment...
 							switch (name.ToLower())
 							{
@@ -688,7 +688,7 @@ namespace Chess
 				}
 				else
 				{
-					p.StandardInput.WriteLine("setoption name " + name + " value " + value.ToString());
+					_process.StandardInput.WriteLine("setoption name " + name + " value " + value.ToString());
 				}
 				// wait for a response from the engine
 				success = IsReady();
@@ -711,12 +711,12 @@ namespace Chess
 			DateTime now=DateTime.Now;
 			TimeSpan ts;
 
-			if (p != null)
+			if (_process != null)
 			{
-				p.StandardInput.WriteLine("isready");
+				_process.StandardInput.WriteLine("isready");
 				do
 				{
-					line = p.StandardOutput.ReadLine();
+					line = _process.StandardOutput.ReadLine();
 					ts = DateTime.Now - now;
 				}
 				while (!line.StartsWith("readyok") && ts.TotalSeconds<5);
@@ -737,9 +737,9 @@ namespace Chess
 		/// <returns>true if succeed otherwise false</returns>
 		public bool NewGame()
 		{
-			if (p != null)
+			if (_process != null)
 			{
-				p.StandardInput.WriteLine("ucinewgame");
+				_process.StandardInput.WriteLine("ucinewgame");
 				return IsReady();
 			}
 			else
@@ -753,9 +753,9 @@ namespace Chess
 		/// </summary>
 		public void Stop()
 		{
-			if (p != null)
+			if (_process != null)
 			{
-				p.StandardInput.WriteLine("stop");
+				_process.StandardInput.WriteLine("stop");
 			}
 			else
 			{
@@ -769,7 +769,7 @@ namespace Chess
 		/// <remarks>If FEN member is empty, the startpos will be applied and the member is set to represent chess starting position</remarks>
 		public bool Position()
 		{
-			if (p != null)
+			if (_process != null)
 			{
 				string command = "position";
 				if (FEN != "")
@@ -810,7 +810,7 @@ namespace Chess
 							SideToMove = Color.white;
 					}
 				}
-				p.StandardInput.WriteLine(command);
+				_process.StandardInput.WriteLine(command);
 				return IsReady();
 			}
 			else
@@ -825,7 +825,7 @@ namespace Chess
 		/// <returns></returns>
 		public void Go()
 		{
-			if (p != null)
+			if (_process != null)
 			{
 				string command = "go"; // build the UCI command go to send to the chess engine
 				// movetime and depth may both be given, with neither of them it means "go infinite"
@@ -839,7 +839,7 @@ namespace Chess
 					command += " infinite";
 				if (SearchMoves != "")
 					command += " searchmoves " + SearchMoves;
-				p.StandardInput.WriteLine(command);
+				_process.StandardInput.WriteLine(command);
 			}
 			else
 			{
@@ -908,8 +908,8 @@ namespace Chess
 						PVline[mpv] = line;
 					}
 				}
-				if (p != null)
-					line = p.StandardOutput.ReadLine();
+				if (_process != null)
+					line = _process.StandardOutput.ReadLine();
 				else
 					throw new Exception("Error: The process " + Path + " is not running...");
 			} while (!(line.StartsWith("bestmove")));
@@ -933,7 +933,7 @@ namespace Chess
 		public string[] GetPVline(double wait_time)
 		{
 			ushort hash_used = 0;
-			int pos_s, mpv = 0; // variables to parse chess engine results
+			int pos_s; // variable to parse chess engine results
 			string line = "";
 			HashFull = 0;
 			string[] splitted_line;
@@ -974,8 +974,8 @@ namespace Chess
 						return PVline;
 					}
 				}
-				if (p != null)
-					line = p.StandardOutput.ReadLine();
+				if (_process != null)
+					line = _process.StandardOutput.ReadLine();
 				else
 				{
 					Console.WriteLine("Error: The process " + Path + " is not running...");
@@ -1249,20 +1249,20 @@ namespace Chess
 				if (disposing)
 				{
 					// free managed resources
-					if (p != null)
+					if (_process != null)
 					{
-						if (!p.HasExited)
+						if (!_process.HasExited)
 						{
 							// The engine is asked to quit and given one second to do so before it
 							// is killed.
-							p.StandardInput.WriteLine("quit");
-							p.WaitForExit(1000);
+							_process.StandardInput.WriteLine("quit");
+							_process.WaitForExit(1000);
 						}
-						if (!p.HasExited)
+						if (!_process.HasExited)
 						{
-							p.Kill();
+							_process.Kill();
 						}
-						p.Dispose();
+						_process.Dispose();
 					}
 					else
 					{
