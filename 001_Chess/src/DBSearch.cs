@@ -327,20 +327,20 @@ namespace Chess
 					// Black takes the lowest averages first and white the highest. This treats the
 					// stored scores as being from white's side.
 					if(SideToMove == Color.black) {
-						var Sorted = from k in _move_scores orderby k.Value ascending select k;
+						var sorted = from k in _move_scores orderby k.Value ascending select k;
 						// Only the first _multi_pv moves are written. If fewer moves qualify, the
 						// remaining slots stay empty.
 						int index = 0;
-						foreach(var kvp in Sorted) {
+						foreach(var kvp in sorted) {
 							BestMove[index] = kvp.Key;
 	                        index++;
 	                        if (index >= _multi_pv) break;
 						}
 					}
 					else {
-						var Sorted = from k in _move_scores orderby k.Value descending select k;
+						var sorted = from k in _move_scores orderby k.Value descending select k;
 						int index = 0;
-						foreach(var kvp in Sorted) {
+						foreach(var kvp in sorted) {
 							BestMove[index] = kvp.Key;
 	                        index++;
 	                        if (index >= _multi_pv) break;

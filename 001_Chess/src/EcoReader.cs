@@ -58,7 +58,7 @@ namespace Chess
 		private string _normalize_moves(string s)
 		{
 			char c = '\0';
-			char[] delim = {'\n', (char)0xB, (char)9, (char)0x20, '!', '?'};
+			char[] delim = {'\n', '\v', '\t', ' ', '!', '?'};
 			char[] numbers = {'0', '1', '2', '3', '4', '5', '6', '7', '8', '9'};
 			bool wspace = false;
 			bool annotation_in = false;
@@ -175,7 +175,7 @@ namespace Chess
 		/// </summary>
 		public List<Tag> NextGameTags()
 		{
-		    Regex line = new Regex(@"^\[\w[\w_\+\#\:\-]*\s+\042\P{Cc}*\042\]$");
+		    Regex tag_line = new Regex(@"^\[\w[\w_\+\#\:\-]*\s+\042\P{Cc}*\042\]$");
 			List<Tag> tags = null;
 			
 			if(Reader == null) {
@@ -192,7 +192,7 @@ namespace Chess
 			if(Reader.EndOfStream) return null;
 
 			tags = new List<Tag>();
-			while(line.IsMatch(_line) && !Reader.EndOfStream) {
+			while(tag_line.IsMatch(_line) && !Reader.EndOfStream) {
 				tag = new Tag(_line);
 				if(tag.IsValid) tags.Add(tag);
 				_line = Reader.ReadLine().Trim('\t').Trim(' ');

@@ -156,10 +156,10 @@ namespace Chess
                 Regex rx_white = new Regex("[A-H]");
                 Regex rx_black = new Regex("[a-h]");
                 Regex rx_castling = new Regex("[KQkq]");
-                Files wing_direction;
+                Files rook_file;
 
-                byte a_file = 0;
-                byte h_file = 0;
+                byte white_king_file = 0;
+                byte black_king_file = 0;
 
                 foreach (char rook in castling)
                 {
@@ -203,39 +203,39 @@ namespace Chess
                         // The king's file on rank 1 is computed once, on the first white file
                         // letter, and reused for later ones. A king on the a-file also yields 0,
                         // which only triggers a rescan.
-                        if (a_file == 0)
+                        if (white_king_file == 0)
                         {
                             // Ranks is reversed, so index 0 is rank 1. Digits add that many empty
-                            // squares. For example, "RN1K..." gives a_file = 3, so the king is on
-                            // the d-file.
+                            // squares. For example, "RN1K..." gives white_king_file = 3, so the king
+                            // is on the d-file.
                             string rank1 = Ranks[0];
                             foreach (char f in rank1)
                             {
                                 if (Char.IsDigit(f))
                                 {
-                                    a_file += byte.Parse(f.ToString());
+                                    white_king_file += byte.Parse(f.ToString());
                                     continue;
                                 }
                                 if (f == 'K')
                                 {
                                     break;
                                 }
-                                a_file++;
+                                white_king_file++;
                             }
                         }
 
-                        wing_direction = (Files)(Char.ToLower(rook) - 'a');
+                        rook_file = (Files)(Char.ToLower(rook) - 'a');
                         // A rook file right of the king means the kingside, and otherwise the
                         // queenside. With the king on d, 'G' gives kingside and 'B' gives
                         // queenside.
-                        if (wing_direction > (Files)a_file)
+                        if (rook_file > (Files)white_king_file)
                         {
-                            CastlingRook[(int)WingDirection.KingSide, (int)Color.white] = wing_direction;
+                            CastlingRook[(int)WingDirection.KingSide, (int)Color.white] = rook_file;
                             CastlingRights |= CastlingRightsEnum.white_kingside_black_none;
                         }
                         else
                         {
-                            CastlingRook[(int)WingDirection.QueenSide, (int)Color.white] = wing_direction;
+                            CastlingRook[(int)WingDirection.QueenSide, (int)Color.white] = rook_file;
                             CastlingRights |= CastlingRightsEnum.white_queenside_black_none;
                         }
                     }
@@ -246,35 +246,35 @@ namespace Chess
 
                         // Same scan as for white, but on rank 8 (Ranks[7]) looking for the
                         // lowercase 'k'.
-                        if (h_file == 0)
+                        if (black_king_file == 0)
                         {
                             string rank8 = Ranks[7];
                             foreach (char f in rank8)
                             {
                                 if (Char.IsDigit(f))
                                 {
-                                    h_file += byte.Parse(f.ToString());
+                                    black_king_file += byte.Parse(f.ToString());
                                     continue;
                                 }
                                 if (f == 'k')
                                 {
                                     break;
                                 }
-                                h_file++;
+                                black_king_file++;
                             }
                         }
 
                         // rook is already lowercase here, so no ToLower is needed before
                         // subtracting 'a'.
-                        wing_direction = (Files)(rook - 'a');
-                        if (wing_direction > (Files)h_file)
+                        rook_file = (Files)(rook - 'a');
+                        if (rook_file > (Files)black_king_file)
                         {
-                            CastlingRook[(int)WingDirection.KingSide, (int)Color.black] = wing_direction;
+                            CastlingRook[(int)WingDirection.KingSide, (int)Color.black] = rook_file;
                             CastlingRights |= CastlingRightsEnum.white_none_black_kingside;
                         }
                         else
                         {
-                            CastlingRook[(int)WingDirection.QueenSide, (int)Color.black] = wing_direction;
+                            CastlingRook[(int)WingDirection.QueenSide, (int)Color.black] = rook_file;
                             CastlingRights |= CastlingRightsEnum.white_none_black_queenside;
                         }
                     }

@@ -45,9 +45,9 @@ namespace Chess
             {
                 if (Tags != null)
                 {
-                    Tag var = Tags.Find(x => x.Name == "Variant");
-                    if(var != null)
-                        return var.Value;
+                    Tag tag = Tags.Find(x => x.Name == "Variant");
+                    if(tag != null)
+                        return tag.Value;
                 }
                 return "";
             }
@@ -57,9 +57,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Variant");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "Variant");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("Variant", value));
             }
@@ -86,15 +86,15 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Variant");
+                Tag tag = Tags.Find(x => x.Name == "Variant");
 
-                if (var != null){
+                if (tag != null){
                     if (value)
                     {
-                        var.Value = "chess 960";
+                        tag.Value = "chess 960";
                     }
                     else{
-                        Tags.Remove(var);
+                        Tags.Remove(tag);
                     }
                 }
                 else if (value)
@@ -114,8 +114,8 @@ namespace Chess
             {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "SetUp");
-                    if (f != null && f.Value == "1")
+                    Tag tag = Tags.Find(x => x.Name == "SetUp");
+                    if (tag != null && tag.Value == "1")
                     {
                         return true;
                     }
@@ -128,12 +128,12 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "SetUp");
-                if (var != null) { 
+                Tag tag = Tags.Find(x => x.Name == "SetUp");
+                if (tag != null) { 
                     if(value)
-                        var.Value = "1";
+                        tag.Value = "1";
                     else
-                        Tags.Remove(var);                    
+                        Tags.Remove(tag);                    
                 }
                 else if (value)
                 {
@@ -152,10 +152,10 @@ namespace Chess
             {
                 if(Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "FEN");
-                    if(f != null)
+                    Tag tag = Tags.Find(x => x.Name == "FEN");
+                    if(tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -166,9 +166,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "FEN");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "FEN");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("FEN", value));
             }
@@ -179,10 +179,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "Event");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "Event");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -192,9 +192,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Event");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "Event");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("Event", value));
             }
@@ -205,10 +205,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "Site");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "Site");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -218,9 +218,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Site");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "Site");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("Site", value));
             }
@@ -231,10 +231,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "Date");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "Date");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -244,9 +244,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Date");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "Date");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("Date", value));
             }
@@ -257,10 +257,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "Round");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "Round");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -270,9 +270,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Round");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "Round");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("Round", value));
             }
@@ -283,10 +283,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "White");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "White");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -296,9 +296,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "White");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "White");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("White", value));
             }
@@ -309,10 +309,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "Black");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "Black");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -322,9 +322,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Black");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "Black");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("Black", value));
             }
@@ -339,10 +339,10 @@ namespace Chess
             get { 
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "Result");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "Result");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "*";
@@ -352,9 +352,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Result");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "Result");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("Result", value));
             }
@@ -381,10 +381,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "WhiteElo");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "WhiteElo");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -394,9 +394,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "WhiteElo");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "WhiteElo");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("WhiteElo", value));
             }
@@ -407,10 +407,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "BlackElo");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "BlackElo");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -420,9 +420,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "BlackElo");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "BlackElo");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("BlackElo", value));
             }
@@ -433,10 +433,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "ECO");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "ECO");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -446,9 +446,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "ECO");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "ECO");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("ECO", value));
             }
@@ -459,10 +459,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "Opening");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "Opening");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -472,9 +472,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Opening");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "Opening");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("Opening", value));
             }
@@ -485,10 +485,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "Variation");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "Variation");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -498,9 +498,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "Variation");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "Variation");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("Variation", value));
             }
@@ -511,10 +511,10 @@ namespace Chess
             get {
                 if (Tags != null)
                 {
-                    Tag f = Tags.Find(x => x.Name == "TimeControl");
-                    if (f != null)
+                    Tag tag = Tags.Find(x => x.Name == "TimeControl");
+                    if (tag != null)
                     {
-                        return f.Value;
+                        return tag.Value;
                     }
                 }
                 return "";
@@ -524,9 +524,9 @@ namespace Chess
                 {
                     Tags = new List<Tag>();
                 }
-                Tag var = Tags.Find(x => x.Name == "TimeControl");
-                if (var != null)
-                    var.Value = value;
+                Tag tag = Tags.Find(x => x.Name == "TimeControl");
+                if (tag != null)
+                    tag.Value = value;
                 else
                     Tags.Add(new Tag("TimeControl", value));
             }

@@ -483,11 +483,11 @@ namespace Chess
                         (ChessBoard.MovesFromSquares[(byte)presumably_src_square] & (DestinationSquare.BitSquare)) > 0)
                     {
                         Square next_square = new Square();
-                        ulong OpponentPawns = ChessBoard.Occupations[(byte)OppositeColor << 3 | (byte)PieceType.pawn];
+                        ulong opponent_pawns = ChessBoard.Occupations[(byte)OppositeColor << 3 | (byte)PieceType.pawn];
 
-                        while ((next_square.Name = BitScanner.LSbit(OpponentPawns)) < SquareName.none)
+                        while ((next_square.Name = BitScanner.LSbit(opponent_pawns)) < SquareName.none)
                         {
-                            OpponentPawns ^= next_square.BitSquare;
+                            opponent_pawns ^= next_square.BitSquare;
 
                             if (next_square.Rank == en_passant_rank_ref[(byte)Color])
                             {
@@ -665,9 +665,9 @@ namespace Chess
             {
                 Type |= MoveType.Promotion;
 
-                string PromoPieceLetter = "..nbrq";
-                string PieceLetter = UCImove.Substring(4, 1);
-                int index = PromoPieceLetter.IndexOf(PieceLetter);
+                string promo_letters = "..nbrq";
+                string promo_letter = UCImove.Substring(4, 1);
+                int index = promo_letters.IndexOf(promo_letter);
 
                 if (index > 1 && index < 6)
                     ChessBoard.PromoPiece = (PieceName)((byte)ChessBoard.Fen.SideToMove << 3 | index);
@@ -698,12 +698,12 @@ namespace Chess
                 if ((ChessBoard.MovingPiece.Square.Name ^ DestinationSquare.Name) == SquareName.a3)
                 {
                     Square sq = new Square();
-                    ulong OpponentPawns = ChessBoard.Occupations[(byte)OppositeColor << 3 | (byte)PieceType.pawn];
+                    ulong opponent_pawns = ChessBoard.Occupations[(byte)OppositeColor << 3 | (byte)PieceType.pawn];
                     Ranks[] en_passant_rank_ref = { Ranks.r4, Ranks.r5 };
 
-                    while ((sq.Name = BitScanner.LSbit(OpponentPawns)) < SquareName.none)
+                    while ((sq.Name = BitScanner.LSbit(opponent_pawns)) < SquareName.none)
                     {
-                        OpponentPawns ^= sq.BitSquare;
+                        opponent_pawns ^= sq.BitSquare;
                         if (sq.Rank == en_passant_rank_ref[(byte)Color])
                         {
                             if (((byte)sq.File == (byte)SourceSquare.File + 1 && SourceSquare.File < Files.h) ||
