@@ -850,7 +850,7 @@ namespace Chess
                 while ((cp.Name = BitScanner.LSbit(opp_boards)) < SquareName.none)
                 {
                     opp_boards ^= (UInt64)1 << (byte)cp.Name;
-                    if ((MovesFromSquares[(int)(cp.Name)] & my_king.Square.BitSquare) > 0)
+                    if ((MovesFromSquares[(int)cp.Name] & my_king.Square.BitSquare) > 0)
                     {
                         checkers |= (UInt64)1 << (byte)cp.Name;
                     }
@@ -1426,7 +1426,7 @@ namespace Chess
                     {
                         // The capture is read before the destination square is overwritten by the
                         // moving piece.
-                        CapturedPiece = (PieceName)this.PiecesOnSquares[(byte)move.DestinationSquare.Name];
+                        CapturedPiece = this.PiecesOnSquares[(byte)move.DestinationSquare.Name];
                         this.Occupations[(byte)this.PiecesOnSquares[(byte)move.DestinationSquare.Name]] ^= 
                             move.DestinationSquare.BitSquare;
                         if ((CapturedPiece & PieceName.white) == PieceName.white_rook) // a rook has been captured

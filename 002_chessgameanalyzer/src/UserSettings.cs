@@ -520,7 +520,7 @@ namespace chessgame_analyzer
 			this.checkBoxEngineAnalysis.Checked=true;
 			// The thread count comes from Program.proc_number, which is read after AutoConfig has
 			// run.
-			this.numericUpDownThreads.Value=(decimal)Program.proc_number;
+			this.numericUpDownThreads.Value=Program.proc_number;
 			// The hash size is capped at 1024 MB. For example, free_mem 3000 gives 1024, and
 			// free_mem 512 gives 512.
 			if(Program.free_mem > 1024)
@@ -550,7 +550,7 @@ namespace chessgame_analyzer
             this.comboBoxChessbaseEvals.SelectedItem = TriState.Auto;
 
             this.checkBoxDBSearch.Checked=false;
-			this.numericUpDownDiscardRareMoves.Value=(decimal)5; //per cents
+			this.numericUpDownDiscardRareMoves.Value=5; //per cents
 			// An empty path clears that database slot.
 			this.textBoxDBFile.Text="";
 			this.textBoxDBFile2.Text="";
@@ -561,7 +561,7 @@ namespace chessgame_analyzer
 			this.textBoxDBFile7.Text="";
 			this.textBoxDBFile8.Text="";
 			this.checkBoxDBVarEval.Checked=false;
-			this.numericUpDownDBFirstMove.Value=(decimal)1;
+			this.numericUpDownDBFirstMove.Value=1;
 			this.checkBoxDeepAnalysis.Checked=false;
 			this.comboBoxMaxDeepFiles.SelectedItem="1";
 			// This is a plain file name with no directory.
@@ -964,7 +964,7 @@ namespace chessgame_analyzer
 			Program.AutoConfig();
 
 			this.checkBoxEngineAnalysis.Checked=true;
-			this.numericUpDownThreads.Value=(decimal)Program.proc_number;
+			this.numericUpDownThreads.Value=Program.proc_number;
 			if(Program.free_mem > 1024)
 				numericUpDownHashSize.Value = 1024;
 			else
@@ -996,7 +996,7 @@ namespace chessgame_analyzer
 		/// </summary>
 		private void buttonDatabaseDefault_Click(object sender, System.EventArgs e) {
 			this.checkBoxDBSearch.Checked=false;
-			this.numericUpDownDiscardRareMoves.Value=(decimal)5; //per cents
+			this.numericUpDownDiscardRareMoves.Value=5; //per cents
 			this.textBoxDBFile.Text="";
 			this.textBoxDBFile2.Text="";
 			this.textBoxDBFile3.Text="";
@@ -1006,7 +1006,7 @@ namespace chessgame_analyzer
 			this.textBoxDBFile7.Text="";
 			this.textBoxDBFile8.Text="";
 			this.checkBoxDBVarEval.Checked=false;
-			this.numericUpDownDBFirstMove.Value=(decimal)1;
+			this.numericUpDownDBFirstMove.Value=1;
 		}
 
 		/// <summary>
@@ -1258,7 +1258,7 @@ namespace chessgame_analyzer
 			this.numericUpDownCommitAfterNgames.Value = 100000;
 			this.numericUpDownMinElo.Value = 2300;
 			this.numericUpDownMaxEloDiff.Value = 200;
-			this.numericUpDownCompilerThreads.Value = (decimal)1;
+			this.numericUpDownCompilerThreads.Value = 1;
 		}
 
 		private void numericUpDownMaxMoves_ValueChanged(object sender, System.EventArgs e) {
